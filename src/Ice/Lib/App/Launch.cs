@@ -1,5 +1,4 @@
 using Ice.Lib.Framework;
-using Ice.Lib.QueryExecution;
 namespace Ice.Lib.App
 {
     public class Launch : Ice.Lib.Framework.EpiBaseLaunch

@@ -3,15 +3,11 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
-using Epicor.ServiceModel;
 
 using Ice.Lib;
 using Ice.Lib.Framework;
-using Ice.UI.FormFunctions;
 using Ice.Lib.Searches;
 using Ice.Lib.ExtendedProps;
-using Ice.Lib.Customization;
-using Ice.Bpm;
 namespace Erp.UI.App.PartAttrClassEntry
 {
     /// <summary>

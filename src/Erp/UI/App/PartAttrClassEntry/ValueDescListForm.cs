@@ -16,16 +16,9 @@ namespace Erp.UI.App.PartAttrClassEntry
 	using Ice.Lib.Framework;
 	using Ice.Lib.Searches;
 	using Ice.Lib;
-	using Ice.Lib.ExtendedProperties;
-	using Ice.Lib.Customization;
-	using Ice.Lib.DashboardCharts;
-	using Ice.Lib.ConstantsOptions;
-	using Ice.BO;
-	using Ice.Health;
 	
 	using Infragistics.Win;
 	using Infragistics.Win.UltraWinGrid;
-	using Infragistics.Shared;
 
 	public partial class ValueDescListForm : Ice.Lib.Framework.EpiBaseForm
 	{
