@@ -282,7 +282,7 @@ namespace Ice.Lib.Framework
             int row = this.bond.View.Row;
             if (row < 0 || row >= this.Rows.Count || this.CurrentCell != null && this.CurrentCell.RowIndex == row) return;
             this.loading = true;
-            try { this.CurrentCell = this.Rows[row].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible); }
+            try { this.CurrentCell = this.GridRows[row].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible); }
             catch (InvalidOperationException) { }
             this.loading = false;
         }

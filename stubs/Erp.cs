@@ -71,6 +71,11 @@ namespace Erp.Adapters
         {
             this.storePath = Environment.GetEnvironmentVariable("PARTATTRCLASS_STORE");
             if (string.IsNullOrEmpty(this.storePath)) this.storePath = "PartAttrClass.xml";
+        }
+
+        /// <summary>Each call reads the store anew, so what another entry stored is seen.</summary>
+        private void Read()
+        {
             this.store.Clear();
             if (File.Exists(this.storePath)) this.store.ReadXml(this.storePath, XmlReadMode.IgnoreSchema);
             this.store.AcceptChanges();
@@ -82,6 +87,7 @@ namespace Erp.Adapters
 
         public bool GetByID(string id)
         {
+            this.Read();
             DataRow found = this.store.PartAttrClass.Rows.Find(new object[] { "", id });
             if (found == null) throw new Exception("Part attribute class " + id + " not found.");
             this.PartAttrClassData.Clear();
@@ -132,6 +138,7 @@ namespace Erp.Adapters
         /// </summary>
         public bool Update()
         {
+            this.Read();
             foreach (DataRow row in this.PartAttrClassData.PartAttrClass.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
             {
                 if (row["AttrClassID"].ToString().Trim() == "") throw new Exception("The attribute class ID is required.");
@@ -163,6 +170,7 @@ namespace Erp.Adapters
         /// <summary>Removes a row, and a class's attributes, from the store and the data set.</summary>
         public bool Delete(DataRow row)
         {
+            this.Read();
             string table = row.Table.TableName;
             if (table == "PartAttrClass")
             {
@@ -236,6 +244,7 @@ namespace Erp.Adapters
         /// </summary>
         public DialogResult InvokeSearch(SearchOptions opts)
         {
+            this.Read();
             using (Form dialog = new Form())
             {
                 DataGridView list = new DataGridView();

@@ -28,6 +28,8 @@ namespace PartAttrClassEntry.Tests
             {
                 queue.Add(() =>
                 {
+                    // A message that the test did not answer is closed as Cancel.
+                    EpiMessageBox.Answer = (text, buttons) => DialogResult.Cancel;
                     try { body(); }
                     catch (Exception ex) { failure = ex; }
                     finally
@@ -40,7 +42,7 @@ namespace PartAttrClassEntry.Tests
                 });
                 done.WaitOne();
             }
-            if (failure != null) throw new Exception(failure.Message, failure);
+            if (failure != null) throw new Exception(failure.ToString(), failure);
         }
 
         private class BlockingQueue
@@ -101,5 +103,25 @@ namespace PartAttrClassEntry.Tests
         }
 
         public static ChildDetailPanel Detail(PartAttrClassForm form) { return form.childDockPanel1.childDetailPanel1; }
+
+        /// <summary>New Class, its ID and description typed in, Save.</summary>
+        public static void AddClass(PartAttrClassForm form, string id, string description)
+        {
+            Tool(form, "New Class");
+            Type(form.detailPanel1.txtKeyField, id);
+            Type(form.detailPanel1.txtDescription, description);
+            Tool(form, "Save");
+        }
+
+        /// <summary>New Attribute, its ID typed in and its data type chosen, Save.</summary>
+        public static void AddAttribute(PartAttrClassForm form, string id, string dataType)
+        {
+            Tool(form, "New Attribute");
+            Type(Field<Control>(Detail(form), "txtAttributeID"), id);
+            Detail(form).cboDataType.SelectedItem = dataType;
+            Tool(form, "Save");
+        }
+
+        public static System.Data.DataRow Row(Ice.Lib.Framework.EpiDataView view) { return view.dataView[view.Row].Row; }
     }
 }

@@ -42,17 +42,17 @@ namespace Erp.UI.App.PartAttrClassEntry
             this.trans.ValidateKeyField(this.detailPanel1.txtKeyField);
         }
 
-        private void toolStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tool_Click(object sender, EventArgs e)
         {
             // The tools take no focus, so what is being typed is validated and written first.
-            this.Validate();
-            if (e.ClickedItem == this.btnNewClass) this.trans.GetNew();
-            else if (e.ClickedItem == this.btnNewAttribute) this.trans.GetNewPartAttrClassDtl();
-            else if (e.ClickedItem == this.btnSave) this.trans.Update();
-            else if (e.ClickedItem == this.btnDelete) this.trans.Delete();
-            else if (e.ClickedItem == this.btnUndo) this.trans.Undo();
-            else if (e.ClickedItem == this.btnRefresh) this.trans.Refresh();
-            else if (e.ClickedItem == this.btnClear) this.trans.ClearDataSets();
+            this.ValidateChildren();
+            if (sender == this.btnNewClass) this.trans.GetNew();
+            else if (sender == this.btnNewAttribute) this.trans.GetNewPartAttrClassDtl();
+            else if (sender == this.btnSave) this.trans.Update();
+            else if (sender == this.btnDelete) this.trans.Delete();
+            else if (sender == this.btnUndo) this.trans.Undo();
+            else if (sender == this.btnRefresh) this.trans.Refresh();
+            else if (sender == this.btnClear) this.trans.ClearDataSets();
         }
 
         private void trans_AttrClassChanged(bool exists)
@@ -112,42 +112,48 @@ namespace Erp.UI.App.PartAttrClassEntry
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(640, 25);
             this.toolStrip1.TabIndex = 0;
-            this.toolStrip1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStrip1_ItemClicked);
             // 
             // btnNewClass
             // 
             this.btnNewClass.Name = "btnNewClass";
             this.btnNewClass.Text = "New Class";
+            this.btnNewClass.Click += new System.EventHandler(this.tool_Click);
             // 
             // btnNewAttribute
             // 
             this.btnNewAttribute.Name = "btnNewAttribute";
             this.btnNewAttribute.Text = "New Attribute";
+            this.btnNewAttribute.Click += new System.EventHandler(this.tool_Click);
             // 
             // btnSave
             // 
             this.btnSave.Name = "btnSave";
             this.btnSave.Text = "Save";
+            this.btnSave.Click += new System.EventHandler(this.tool_Click);
             // 
             // btnDelete
             // 
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Text = "Delete";
+            this.btnDelete.Click += new System.EventHandler(this.tool_Click);
             // 
             // btnUndo
             // 
             this.btnUndo.Name = "btnUndo";
             this.btnUndo.Text = "Undo";
+            this.btnUndo.Click += new System.EventHandler(this.tool_Click);
             // 
             // btnRefresh
             // 
             this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Text = "Refresh";
+            this.btnRefresh.Click += new System.EventHandler(this.tool_Click);
             // 
             // btnClear
             // 
             this.btnClear.Name = "btnClear";
             this.btnClear.Text = "Clear";
+            this.btnClear.Click += new System.EventHandler(this.tool_Click);
             // 
             // detailPanel1
             // 

@@ -25,7 +25,7 @@ namespace Erp.UI.App.PartAttrClassEntry {
         public delegate void FieldFormatChangedHandler(string dataType, string dataFormat);
         public event FieldFormatChangedHandler FieldFormatChanged;
         protected virtual void OnFieldFormatChanged(string dataType, string dataFormat) {
-            if(this.AttrClassChanged != null) {
+            if(this.FieldFormatChanged != null) {
                 this.FieldFormatChanged(dataType, dataFormat);
             }
         }
