@@ -290,7 +290,8 @@ namespace Ice.Lib.Framework
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
-            if (this.loading || this.bond == null || this.CurrentCell == null) return;
+            // Only the user's pick moves the view, not the grid following its rows.
+            if (this.loading || this.bond == null || this.CurrentCell == null || !this.ContainsFocus) return;
             try { this.bond.View.Row = this.CurrentCell.RowIndex; }
             catch (UIException) { }
             catch (Exception ex) { ExceptionBox.Show(ex); }

@@ -52,11 +52,12 @@ namespace Ice.Lib.Framework
 
     public class EpiNotifyArgs
     {
-        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) { this.Row = row; }
+        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) { this.Row = row; this.NotifyType = type; }
         public EpiNotifyArgs(object sender, int row, int column) { this.Row = row; this.Column = column; }
         public EpiNotifyArgs(object sender, int row, int column, bool force) : this(sender, row, column) { }
         public int Row { get; private set; }
         public int Column { get; private set; }
+        public EpiTransaction.NotifyType NotifyType { get; private set; }
     }
 
     public class EpiDataView
@@ -97,9 +98,14 @@ namespace Ice.Lib.Framework
             }
         }
 
+        /// <summary>
+        /// Moves to the given row, within the rows there are, and shows it. A view where a row
+        /// was just inserted becomes the transaction's LastView.
+        /// </summary>
         public void Notify(EpiNotifyArgs args)
         {
             this.row = args.Row;
+            if (args.NotifyType == EpiTransaction.NotifyType.Insert && this.Trans != null) this.Trans.WorkIn(this);
             if (this.Trans != null) this.Trans.RefreshAll();
             else this.Clamp(false);
             if (this.EpiViewNotification != null) this.EpiViewNotification(this, args);
@@ -227,6 +233,8 @@ namespace Ice.Lib.Framework
         }
 
         internal void ButtonClicked(string binding) { this.OnButtonClick(binding); }
+
+        internal void WorkIn(EpiDataView view) { this.lastView = view; }
 
         /// <summary>Before LastView changes, EpiViewChanging may keep it by throwing a UIException.</summary>
         internal void Entered(EpiDataView view)
