@@ -391,6 +391,9 @@ namespace Ice.Lib.Framework
 
         public string EpiGuid { get; set; }
 
+        /// <summary>The host lays its forms out at their designed size: the designer's scaling mode is kept, not applied.</summary>
+        public new AutoScaleMode AutoScaleMode { get; set; }
+
         protected override void OnLoad(EventArgs e)
         {
             if (this.trans != null) this.trans.Bind(this);

@@ -111,7 +111,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGrid : DataGridView
     {
-        private bool refused;
+        private bool inMouseDown, refused;
 
         public UltraGrid()
         {
@@ -160,16 +160,17 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 UltraGridState state = this.IsCurrentCellInEditMode ? UltraGridState.InEdit : UltraGridState.None;
-                DataGridViewColumn last = this.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-                if (this.CurrentCell != null && last != null && this.CurrentCell.ColumnIndex == last.Index) state |= (UltraGridState)1048576;
+                if (this.InLastColumn(false)) state |= (UltraGridState)1048576;
                 return state;
             }
         }
 
         /// <summary>Whether the active cell is the last of its row that can be edited.</summary>
-        public bool isLastEnabledCell()
+        public bool isLastEnabledCell() { return this.InLastColumn(true); }
+
+        private bool InLastColumn(bool editable)
         {
-            DataGridViewColumn last = this.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !c.ReadOnly).OrderBy(c => c.DisplayIndex).LastOrDefault();
+            DataGridViewColumn last = this.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(editable && c.ReadOnly)).OrderBy(c => c.DisplayIndex).LastOrDefault();
             return this.CurrentCell != null && last != null && this.CurrentCell.ColumnIndex == last.Index;
         }
 
@@ -193,7 +194,8 @@ namespace Infragistics.Win.UltraWinGrid
             bool another = rowIndex >= 0 && columnIndex >= 0 && (this.CurrentCell == null || this.CurrentCell.RowIndex != rowIndex || this.CurrentCell.ColumnIndex != columnIndex);
             if (another && this.BeforeCellActivate != null && !this.Allowed<CancelableCellEventArgs>(this.BeforeCellActivate.Invoke, new CancelableCellEventArgs(new UltraGridCell(this, base.Rows[rowIndex].Cells[columnIndex]))))
             {
-                this.refused = true;
+                // A refused click selects nothing either.
+                this.refused = this.inMouseDown;
                 return false;
             }
             return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
@@ -212,9 +214,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            this.refused = false;
-            base.OnMouseDown(e);
-            this.refused = false;
+            this.inMouseDown = true;
+            try { base.OnMouseDown(e); }
+            finally { this.inMouseDown = this.refused = false; }
         }
 
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)

@@ -72,6 +72,8 @@ namespace Erp.UI.App.PartAttrClassEntry
                 grdSortableList.BeforeRowInsert += new BeforeRowInsertEventHandler(grdSortableList_BeforeRowInsert);
                 grdSortableList.KeyDown += new System.Windows.Forms.KeyEventHandler(grdSortableList_KeyDown);
                 grdSortableList.BeforeExitEditMode += GrdSortableList_BeforeExitEditMode;
+                grdSortableList.BeforeCellActivate += new CancelableCellEventHandler(grdSortableList_BeforeCellActivate);
+                grdSortableList.BeforeSelectChange += new BeforeSelectChangeEventHandler(grdSortableList_BeforeSelectChange);
             }
             catch (Exception ex)
             {
