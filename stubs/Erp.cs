@@ -139,24 +139,21 @@ namespace Erp.Adapters
         public bool Update()
         {
             this.Read();
-            foreach (DataRow row in this.PartAttrClassData.PartAttrClass.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
+            foreach (DataRow row in Edited(this.PartAttrClassData.PartAttrClass))
             {
                 if (row["AttrClassID"].ToString().Trim() == "") throw new Exception("The attribute class ID is required.");
                 if (row.RowState == DataRowState.Added && this.store.PartAttrClass.Rows.Find(new object[] { row["Company"], row["AttrClassID"] }) != null)
                     throw new Exception("Attribute class " + row["AttrClassID"] + " already exists.");
             }
-            foreach (DataRow row in this.PartAttrClassData.PartAttrClassDtl.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
+            foreach (DataRow row in Edited(this.PartAttrClassData.PartAttrClassDtl))
             {
                 if (row["AttributeID"].ToString().Trim() == "") throw new Exception("The attribute ID is required.");
-            }
-            foreach (DataRow row in this.PartAttrClassData.PartAttrClassDtl.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
-            {
                 if (row.RowState == DataRowState.Added && this.store.PartAttrClassDtl.Rows.Find(new object[] { row["Company"], row["AttrClassID"], row["AttributeID"] }) != null)
                     throw new Exception("Attribute " + row["AttributeID"] + " already exists.");
             }
             foreach (DataTable table in this.PartAttrClassData.Tables)
             {
-                foreach (DataRow row in table.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
+                foreach (DataRow row in Edited(table))
                 {
                     row["RowMod"] = "";
                     this.Store(table.TableName, row);
@@ -184,6 +181,12 @@ namespace Erp.Adapters
             this.Save();
             this.PartAttrClassData.AcceptChanges();
             return true;
+        }
+
+        /// <summary>The rows added or changed since the data set last accepted its changes.</summary>
+        private static DataRow[] Edited(DataTable table)
+        {
+            return table.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent);
         }
 
         private static object[] KeyOf(DataRow row)
@@ -231,7 +234,7 @@ namespace Erp.Adapters
                 case "Decimal": column = "InitialDecimal"; break;
                 case "Integer": column = "InitialInteger"; break;
             }
-            foreach (DataRow row in this.PartAttrClassData.PartAttrClassDtl.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
+            foreach (DataRow row in Edited(this.PartAttrClassData.PartAttrClassDtl))
             {
                 if (row["FieldDataType"].ToString() != dataType) continue;
                 row["InitialValue"] = column == null ? "" : Convert.ToString(row[column], CultureInfo.InvariantCulture);
