@@ -103,17 +103,13 @@ namespace Infragistics.Win.UltraWinGrid
         internal void ApplyTo(DataGridView grid)
         {
             if (this.BandsSerializer.Count == 0) return;
-            foreach (UltraGridColumn column in this.BandsSerializer[0].Columns)
+            foreach (UltraGridColumn column in this.BandsSerializer[0].Columns.OrderBy(c => c.Header.VisiblePosition))
             {
                 DataGridViewColumn shown = grid.Columns[column.Key];
                 if (shown == null) continue;
                 shown.Visible = !column.Hidden;
                 if (column.Width > 0) shown.Width = column.Width;
-            }
-            foreach (UltraGridColumn column in this.BandsSerializer[0].Columns.OrderBy(c => c.Header.VisiblePosition))
-            {
-                DataGridViewColumn shown = grid.Columns[column.Key];
-                if (shown != null && column.Header.VisiblePosition < grid.Columns.Count) shown.DisplayIndex = column.Header.VisiblePosition;
+                if (column.Header.VisiblePosition < grid.Columns.Count) shown.DisplayIndex = column.Header.VisiblePosition;
             }
         }
     }

@@ -144,7 +144,7 @@ namespace PartAttrClassEntry.Tests
 
         private static EpiUltraGrid ListTab(PartAttrClassForm form)
         {
-            TabControl tabs = form.childDockPanel1.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<TabControl>()).Single();
+            TabControl tabs = Ui.Tabs(form);
             tabs.SelectedIndex = 1;
             Application.DoEvents();
             form.childDockPanel1.childListPanel1.grdList.Focus();
@@ -156,7 +156,7 @@ namespace PartAttrClassEntry.Tests
         {
             Ui.Run(() =>
             {
-                string store = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+                string store = Ui.NewStore();
                 PartAttrClassForm form = WithAttribute("Decimal", store);
                 Ui.Type(Editor(form, "txtFormat"), "nnn.n");
                 Ui.Tool(form, "Save");

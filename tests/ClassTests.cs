@@ -11,14 +11,12 @@ namespace PartAttrClassEntry.Tests
     /// <summary>The class jobs, from the form's tools and fields.</summary>
     public class ClassTests
     {
-        private static string NewStore() { return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"); }
-
         [Fact]
         public void TypingAStoredIdOpensTheClassWithItsAttributes()
         {
             Ui.Run(() =>
             {
-                string store = NewStore();
+                string store = Ui.NewStore();
                 PartAttrClassForm first = Ui.Start(store);
                 Ui.AddClass(first, "COLOR", "Colours");
                 Ui.AddAttribute(first, "SHADE", "Character");
@@ -103,7 +101,7 @@ namespace PartAttrClassEntry.Tests
         {
             Ui.Run(() =>
             {
-                string store = NewStore();
+                string store = Ui.NewStore();
                 Ui.AddClass(Ui.Start(store), "KEEP", "Kept");
                 PartAttrClassForm form = Ui.Start(store);
                 Ui.Type(form.detailPanel1.txtKeyField, "KEEP");
@@ -116,7 +114,7 @@ namespace PartAttrClassEntry.Tests
         {
             Ui.Run(() =>
             {
-                string store = NewStore();
+                string store = Ui.NewStore();
                 PartAttrClassForm form = Ui.Start(store);
                 Ui.Tool(form, "New Class");
                 Ui.Type(form.detailPanel1.txtDescription, "No ID");
@@ -145,7 +143,7 @@ namespace PartAttrClassEntry.Tests
         {
             Ui.Run(() =>
             {
-                string store = NewStore();
+                string store = Ui.NewStore();
                 PartAttrClassForm form = Ui.Start(store);
                 Ui.AddClass(form, "GONE", "Going");
                 Ui.AddAttribute(form, "PART", "Decimal");
@@ -163,7 +161,7 @@ namespace PartAttrClassEntry.Tests
         {
             Ui.Run(() =>
             {
-                string store = NewStore();
+                string store = Ui.NewStore();
                 PartAttrClassForm form = Ui.Start(store);
                 Ui.AddClass(form, "STAY", "Staying");
                 Ui.AddAttribute(form, "DROP", "Decimal");
@@ -182,7 +180,7 @@ namespace PartAttrClassEntry.Tests
         {
             Ui.Run(() =>
             {
-                string store = NewStore();
+                string store = Ui.NewStore();
                 PartAttrClassForm form = Ui.Start(store);
                 Ui.Tool(form, "New Class");
                 Ui.Answer(DialogResult.Yes);
@@ -214,7 +212,7 @@ namespace PartAttrClassEntry.Tests
         {
             Ui.Run(() =>
             {
-                string store = NewStore();
+                string store = Ui.NewStore();
                 PartAttrClassForm form = Ui.Start(store);
                 Ui.AddClass(form, "R", "Old");
                 PartAttrClassForm other = Ui.Start(store);
@@ -257,7 +255,7 @@ namespace PartAttrClassEntry.Tests
         {
             Ui.Run(() =>
             {
-                string store = NewStore();
+                string store = Ui.NewStore();
                 PartAttrClassForm form = Ui.Start(store);
                 Ui.AddClass(form, "V", "Unsaved");
                 Ui.Type(form.detailPanel1.txtDescription, "Saved on leaving");

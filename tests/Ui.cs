@@ -61,13 +61,22 @@ namespace PartAttrClassEntry.Tests
         /// <summary>Starts the entry as the example does, on a store of its own, and shows its form.</summary>
         public static PartAttrClassForm Start(string store = null)
         {
-            Environment.SetEnvironmentVariable("PARTATTRCLASS_STORE", store ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"));
+            Environment.SetEnvironmentVariable("PARTATTRCLASS_STORE", store ?? NewStore());
             Ice.Lib.App.Launch launch = new Ice.Lib.App.Launch();
             launch.Session = new Ice.Core.Session();
             PartAttrClassForm form = (PartAttrClassForm)launch.Start();
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>A store file of a test's own, not there yet.</summary>
+        public static string NewStore() { return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"); }
+
+        /// <summary>The attribute Detail and List tabs.</summary>
+        public static TabControl Tabs(PartAttrClassForm form)
+        {
+            return form.childDockPanel1.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<TabControl>()).Single();
         }
 
         public static Transaction Trans(PartAttrClassForm form) { return Field<Transaction>(form, "trans"); }
