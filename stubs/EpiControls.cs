@@ -14,7 +14,7 @@ namespace Ice.Lib.Framework
     public abstract class EpiTextEditor : TextBox, ISupportInitialize, IEpiBound
     {
         private Bond bond;
-        private bool loading, dirty;
+        private bool loading, dirty, validating;
         private object shown;
 
         protected EpiTextEditor() { this.Appearance = new Infragistics.Win.Appearance(); }
@@ -38,7 +38,7 @@ namespace Ice.Lib.Framework
         {
             this.Enabled = enabled;
             this.shown = value;
-            if (!(this.Focused && this.dirty)) this.ShowValue(value);
+            if (!(this.Focused && this.dirty && !this.validating)) this.ShowValue(value);
         }
 
         /// <summary>Shows the value last bound again, for example through a new mask.</summary>
@@ -59,6 +59,14 @@ namespace Ice.Lib.Framework
         {
             if (!this.loading) this.dirty = true;
             base.OnTextChanged(e);
+        }
+
+        /// <summary>While its own Validating handlers run, the box shows what a refresh brings, as when not typed in.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            this.validating = true;
+            try { base.OnValidating(e); }
+            finally { this.validating = false; }
         }
 
         protected override void OnValidated(EventArgs e)

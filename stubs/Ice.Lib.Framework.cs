@@ -83,7 +83,7 @@ namespace Ice.Lib.Framework
 
         /// <summary>
         /// Moving to another row raises EpiRowChanging first (a UIException there keeps the row)
-        /// and EpiRowChanged after, when the new row exists.
+        /// and EpiRowChanged after, when the new row exists. The event they set ends with them.
         /// </summary>
         public int Row
         {
@@ -91,10 +91,14 @@ namespace Ice.Lib.Framework
             set
             {
                 if (value == this.row) return;
-                if (this.EpiRowChanging != null) this.EpiRowChanging(new EpiRowChangingArgs());
-                this.row = value;
-                if (this.Trans != null) this.Trans.RefreshAll();
-                if (this.HasRow && this.EpiRowChanged != null) this.EpiRowChanged(new EpiRowChangedArgs());
+                try
+                {
+                    if (this.EpiRowChanging != null) this.EpiRowChanging(new EpiRowChangingArgs());
+                    this.row = value;
+                    if (this.Trans != null) this.Trans.RefreshAll();
+                    if (this.HasRow && this.EpiRowChanged != null) this.EpiRowChanged(new EpiRowChangedArgs());
+                }
+                finally { if (this.Trans != null) this.Trans.SetCurrentEvent(TransactionEvent.None); }
             }
         }
 
@@ -236,7 +240,10 @@ namespace Ice.Lib.Framework
 
         internal void WorkIn(EpiDataView view) { this.lastView = view; }
 
-        /// <summary>Before LastView changes, EpiViewChanging may keep it by throwing a UIException.</summary>
+        /// <summary>
+        /// Before LastView changes, EpiViewChanging may keep it by throwing a UIException. The
+        /// event it sets ends with it.
+        /// </summary>
         internal void Entered(EpiDataView view)
         {
             if (view == this.LastView) return;
@@ -247,6 +254,7 @@ namespace Ice.Lib.Framework
             }
             catch (UIException) { }
             catch (Exception ex) { ExceptionBox.Show(ex); }
+            finally { this.currentEvent = TransactionEvent.None; }
         }
 
         /// <summary>Ties every control of a loading form whose EpiBinding names a view of this transaction.</summary>

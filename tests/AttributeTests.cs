@@ -176,7 +176,8 @@ namespace PartAttrClassEntry.Tests
         {
             Ui.Run(() =>
             {
-                PartAttrClassForm form = WithAttribute("Decimal");
+                string store = Ui.NewStore();
+                PartAttrClassForm form = WithAttribute("Decimal", store);
                 Ui.AddAttribute(form, "BETA", "Integer");
                 EpiUltraGrid grid = ListTab(form);
                 Assert.Equal(2, grid.Rows.Count);
@@ -186,6 +187,10 @@ namespace PartAttrClassEntry.Tests
                 Assert.True(grid.Columns["AttributeID"].Visible);
                 grid.CurrentCell = ((DataGridView)grid).Rows[0].Cells[2];
                 Assert.Equal("ATT", Editor(form, "txtAttributeID").Text);
+                Ui.Type(Editor(form, "txtLabel"), "Picked label");
+                Ui.Tool(form, "Save");
+                Assert.Empty(EpiMessageBox.Shown);
+                Assert.Contains("Picked label", File.ReadAllText(store));
             });
         }
     }

@@ -23,7 +23,10 @@ namespace PartAttrClassEntry.Tests
                 first.Dispose();
 
                 PartAttrClassForm form = Ui.Start(store);
-                Ui.Type(form.detailPanel1.txtKeyField, "COLOR");
+                form.detailPanel1.txtKeyField.Focus();
+                Ui.Type(form.detailPanel1.txtKeyField, "color");
+                Assert.Equal("COLOR", form.detailPanel1.txtKeyField.Text);
+                Assert.False(Ui.Trans(form).PartAttrClassView.dataView.Table.DataSet.HasChanges());
                 Assert.Equal("Colours", form.detailPanel1.txtDescription.Text);
                 Assert.Equal("SHADE", Ui.Field<Control>(Ui.Detail(form), "txtAttributeID").Text);
                 Assert.True(form.childDockPanel1.Enabled);
