@@ -98,7 +98,7 @@ namespace Erp.Adapters
         private void Load(DataRow header)
         {
             this.PartAttrClassData.PartAttrClass.ImportRow(header);
-            foreach (DataRow detail in this.store.PartAttrClassDtl.Select("AttrClassID = '" + header["AttrClassID"].ToString().Replace("'", "''") + "'", "AttributeID"))
+            foreach (DataRow detail in this.store.PartAttrClassDtl.Select(OfClass(header), "AttributeID"))
                 this.PartAttrClassData.PartAttrClassDtl.ImportRow(detail);
             this.PartAttrClassData.AcceptChanges();
         }
@@ -171,7 +171,7 @@ namespace Erp.Adapters
             string table = row.Table.TableName;
             if (table == "PartAttrClass")
             {
-                string filter = "AttrClassID = '" + row["AttrClassID"].ToString().Replace("'", "''") + "'";
+                string filter = OfClass(row);
                 foreach (DataRow detail in this.store.PartAttrClassDtl.Select(filter)) detail.Delete();
                 foreach (DataRow detail in this.PartAttrClassData.PartAttrClassDtl.Select(filter)) detail.Delete();
             }
@@ -181,6 +181,12 @@ namespace Erp.Adapters
             this.Save();
             this.PartAttrClassData.AcceptChanges();
             return true;
+        }
+
+        /// <summary>The filter that selects the attributes of a class.</summary>
+        private static string OfClass(DataRow header)
+        {
+            return "AttrClassID = '" + header["AttrClassID"].ToString().Replace("'", "''") + "'";
         }
 
         /// <summary>The rows added or changed since the data set last accepted its changes.</summary>
