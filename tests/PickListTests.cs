@@ -133,6 +133,14 @@ namespace PartAttrClassEntry.Tests
                 d.Click("btnMoveDown");
                 Assert.Equal(new[] { "A`Alpha", "B`Beta", "C`Gamma" }, d.Values);
                 Assert.Equal(1, d.Grid.ActiveRow.Index);
+
+                d.Cells.CurrentCell = null;
+                d.Cells.ClearSelection();
+                d.Click("btnMoveUp");
+                d.Click("btnMoveDown");
+                d.Click("btnDelete");
+                Assert.Equal(new[] { "A`Alpha", "B`Beta", "C`Gamma" }, d.Values);
+                Assert.Empty(EpiMessageBox.Shown);
             }));
         }
 

@@ -463,6 +463,8 @@ namespace Erp.UI.App.PartAttrClassEntry {
             }
             catch(Exception ex) {
                 ExceptionBox.Show(ex);
+                this.PopStatus();
+                return false;
             }
             OnAttrClassChanged(true);
             this.partAttrClassView.Notify(new EpiNotifyArgs(this, this.partAttrClassView.dataView.Count - 1, EpiTransaction.NotifyType.Insert));
@@ -731,9 +733,8 @@ namespace Erp.UI.App.PartAttrClassEntry {
                 throw new UIException("");
             }
             int row = this.partAttrClassDtlView.Row;
-            // Assumes the detail view has a current row. The Row index is used without checking
-            // HasRow.
-            OnFieldFormatChanged(this.partAttrClassDtlView.dataView[row]["FieldDataType"].ToString(), this.partAttrClassDtlView.dataView[row]["FieldFormat"].ToString());
+            if(this.partAttrClassDtlView.HasRow)
+                OnFieldFormatChanged(this.partAttrClassDtlView.dataView[row]["FieldDataType"].ToString(), this.partAttrClassDtlView.dataView[row]["FieldFormat"].ToString());
             this.partAttrClassDtlView.Notify(new EpiNotifyArgs(this, this.partAttrClassDtlView.Row, this.partAttrClassDtlView.Column, true));
         }
     }

@@ -551,7 +551,7 @@ namespace Erp.UI.App.PartAttrClassEntry
             if (trans.itemListView.HasRow)
             {
                 DataRow[] selectedRows = getSelectedRows();
-                foreach (DataRow selectedRow in selectedRows)
+                foreach (DataRow selectedRow in selectedRows ?? new DataRow[0])
                 {
                     if (selectedRow != null)
                     {
@@ -662,7 +662,7 @@ namespace Erp.UI.App.PartAttrClassEntry
                 selectedRows = trans.itemListView.dataView.Table.Select(this.sortByColumn + " = " + selectedRowValue);
             }
 
-			return (selectedRows.Length > 0)? selectedRows: null;
+			return (selectedRows != null && selectedRows.Length > 0)? selectedRows: null;
 		}
 
 		protected virtual DataRow getRowByQuery(string query)
