@@ -11,7 +11,7 @@ using Xunit;
 
 namespace PartAttrClassEntry.Tests
 {
-    /// <summary>The attribute jobs, from the Detail and List tabs.</summary>
+    /// <summary>Attributes, through the Detail and List tabs.</summary>
     public class AttributeTests
     {
         private static Control Editor(PartAttrClassForm form, string name) { return Ui.Field<Control>(Ui.Detail(form), name); }

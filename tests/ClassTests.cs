@@ -8,7 +8,7 @@ using Xunit;
 
 namespace PartAttrClassEntry.Tests
 {
-    /// <summary>The class jobs, from the form's tools and fields.</summary>
+    /// <summary>Attribute classes, through the form's tools and fields.</summary>
     public class ClassTests
     {
         [Fact]
